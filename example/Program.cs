@@ -69,7 +69,7 @@ public static class Game
 			+ ", CurrentLevel " + PlayerPrefs.GetInt("CurrentLevel") + ", NoAdsBuy " + PlayerPrefs.GetInt("NoAdsBuy");
 		if (locks == null)
 			return line;
-		IEnumerable<int> locked = Enumerable.Range(2, 19).Where(n => ((GameObject)typeof(CheckLevelLocks).GetField("Lock" + n).GetValue(locks)).activeSelf);
+		IEnumerable<int> locked = Enumerable.Range(2, 19).Where(n => GameObject.Find("Lock" + n) != null);
 		return line + ", strip x " + GameObject.Find("Levels").transform.localPosition.x + ", locked " + (locked.Any() ? string.Join(" ", locked) : "none");
 	}
 

@@ -19,7 +19,7 @@ public class JobTests
 		SceneManager.sceneLoaded += loaded.Add;
 	}
 
-	static GameObject Lock(int level) { return (GameObject)typeof(CheckLevelLocks).GetField("Lock" + level).GetValue(Game.locks); }
+	static bool LockShows(int level) { return GameObject.Find("Lock" + level) != null; }
 	static float StripX() { return GameObject.Find("Levels").transform.localPosition.x; }
 	void Clicks(params string[] names) { foreach (string name in names) Game.Click(name); }
 
@@ -130,7 +130,7 @@ public class JobTests
 		Assert.Equal(0, GameObject.Find("HomeBtn").transform.localScale.x);
 		Game.Settle();
 		Assert.Equal(1, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
-		Assert.All(Enumerable.Range(2, 19), n => Assert.True(Lock(n).activeSelf));
+		Assert.All(Enumerable.Range(2, 19), n => Assert.True(LockShows(n)));
 		Assert.Equal(0, StripX());
 		Assert.Equal(1, GameObject.Find("HomeBtn").transform.localScale.x);
 		Assert.Equal(1, GameObject.Find("StoreBtn").transform.localScale.y);
@@ -144,7 +144,7 @@ public class JobTests
 		Game.Boot();
 		PlayerPrefs.SetInt("TotalLevelsUnlocked", unlocked);
 		Game.Click("MenuPlay");
-		Assert.All(Enumerable.Range(2, 19), n => Assert.Equal(n > lastHidden, Lock(n).activeSelf));
+		Assert.All(Enumerable.Range(2, 19), n => Assert.Equal(n > lastHidden, LockShows(n)));
 		Assert.Equal(x, StripX());
 	}
 
