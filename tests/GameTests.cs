@@ -7,12 +7,12 @@ using Xunit;
 
 // Each test is a fresh install: the engine, PlayerPrefs and billing start empty, then the
 // example boots the game and clicks its buttons as a player would.
-public class JobTests
+public class GameTests
 {
 	readonly StringWriter output = new StringWriter();
 	readonly List<string> loaded = new List<string>();
 
-	public JobTests()
+	public GameTests()
 	{
 		Console.SetOut(output);
 		Engine.Reset();
@@ -23,7 +23,6 @@ public class JobTests
 	static float StripX() { return GameObject.Find("Levels").transform.localPosition.x; }
 	void Clicks(params string[] names) { foreach (string name in names) Game.Click(name); }
 
-	// Job 1
 	[Fact]
 	public void BootKeepsConfigsMarksFirstLaunchRequestsAdAndLoadsMenu()
 	{
@@ -34,7 +33,7 @@ public class JobTests
 		Assert.True(AdMobAndroid.isInterstitalReady());
 	}
 
-	// Jobs 2 and 3, ShowAd's branches: the first Loading shows nothing, then the interstitial,
+	// ShowAd's branches: the first Loading shows nothing, then the interstitial,
 	// then Unity ads until the new request 3 minutes later.
 	[Fact]
 	public void LoadingShowsTheRightAdAndGoesOn()
@@ -63,7 +62,6 @@ public class JobTests
 		Assert.DoesNotContain(" shown", output.ToString());
 	}
 
-	// Job 4
 	[Fact]
 	public void MenuStoreAndHomeButtons()
 	{
@@ -77,7 +75,6 @@ public class JobTests
 		Assert.NotSame(sound, GameObject.Find("SoundObj"));
 	}
 
-	// Job 5
 	[Fact]
 	public void MoreGamesOpensTheDeveloperPage()
 	{
@@ -86,7 +83,6 @@ public class JobTests
 		Assert.Contains("open https://play.google.com/store/apps/developer?id=Example+Studio", output.ToString());
 	}
 
-	// Job 6
 	[Fact]
 	public void UnpaidPurchaseGrantsNothingAndAsksTheInventoryAgain()
 	{
@@ -108,7 +104,6 @@ public class JobTests
 		Assert.Equal(20, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
 	}
 
-	// Job 7
 	[Fact]
 	public void OwnedProductsAreRestoredAtStart()
 	{
@@ -119,7 +114,6 @@ public class JobTests
 		Assert.Equal(20, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
 	}
 
-	// Job 8
 	[Fact]
 	public void FreshInstallShowsEveryLockAndPopsTheButtonsIn()
 	{
@@ -148,7 +142,6 @@ public class JobTests
 		Assert.Equal(x, StripX());
 	}
 
-	// Job 9
 	[Fact]
 	public void ScrollMovesOnePageAndStopsAtTheEnds()
 	{
@@ -168,7 +161,6 @@ public class JobTests
 		Assert.Equal(-18000, StripX());
 	}
 
-	// Job 10
 	[Fact]
 	public void UnlockedLevelsPlayAndLockedOnesDoNothing()
 	{
@@ -182,7 +174,6 @@ public class JobTests
 		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel"));
 	}
 
-	// Job 11
 	[Fact]
 	public void LevelCompleteRetriesOrGoesBackThroughLoading()
 	{
